@@ -36,16 +36,13 @@ namespace UnityEngine
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
-        public T AddComponent<T>() where T : Component, new()
-        {
-            foreach (RequireComponent required in typeof(T).GetCustomAttributes(typeof(RequireComponent), true))
-                if (!components.Any(required.type.IsInstanceOfType))
-                    Attach((Component)Activator.CreateInstance(required.type));
-            return (T)Attach(new T());
-        }
+        public T AddComponent<T>() where T : Component, new() => (T)AddComponent(typeof(T));
 
-        Component Attach(Component component)
+        public Component AddComponent(Type type)
         {
+            foreach (RequireComponent required in type.GetCustomAttributes(typeof(RequireComponent), true))
+                if (!components.Any(required.type.IsInstanceOfType)) AddComponent(required.type);
+            Component component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             components.Add(component);
             return component;
