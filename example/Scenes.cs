@@ -27,7 +27,7 @@ public static class Scenes
                 for (int i = 0; i < 10; i++)
                     Make("d" + (i + 1), dusts[2 * i], dusts[2 * i + 1], typeof(tk2dSprite), typeof(BoxCollider)).tag = "dusts";
                 Sounds("ww", "click", "dry", "ends");
-                Make("end", 0, 0, typeof(ParticleSystem));
+                Particles("end");
                 Button("next", 12, -1.7f, "gonext");
                 return Wire(typeof(DustCleanupScene));
             case 3:
@@ -53,9 +53,7 @@ public static class Scenes
                     Make(rig == 1 ? "FirstBoxObject" : "SecondBoxObject", rig == 1 ? -1.35f : 1.05f, 7);
                 }
                 Sounds("click", "m", "ends");
-                Make("f1", 0, 0, typeof(ParticleSystem));
-                Make("f2", 0, 0, typeof(ParticleSystem));
-                Make("end", 0, 0, typeof(ParticleSystem));
+                Particles("f1", "f2", "end");
                 for (int i = 1; i <= 10; i++) Sprite("g" + i, i - 6, 3, 1);
                 Button("next", -12, -2.09f, "gonext");
                 return Wire(typeof(RoadTripScene));
@@ -69,7 +67,7 @@ public static class Scenes
                 Make("camera", 0, 0, typeof(Camera));
                 Make("hand", -8.25f, 1, typeof(tk2dSpriteAnimator));
                 Sounds("click", "m", "ends");
-                Make("end", 0, 0, typeof(ParticleSystem));
+                Particles("end");
                 Button("next", 14, -2.09f, "gonext");
                 return Wire(typeof(HandTruckScene));
             case 7:
@@ -77,8 +75,7 @@ public static class Scenes
                 Begin(level == 7 ? "s4" : "s5");
                 Make("camera", 0, 0, typeof(Camera));
                 Sounds("click", "task", "ends");
-                Make("star", 0, 0, typeof(ParticleSystem));
-                Make("end", 0, 0, typeof(ParticleSystem));
+                Particles("star", "end");
                 Button("next", 12, -2, "gonext");
                 if (level == 7)
                 {
@@ -112,7 +109,7 @@ public static class Scenes
                 Button("home", 5.4f, -7, "goh");
                 Button("replay", 7.11f, -7, "gor");
                 Sounds("endss", "ends", "click");
-                Make("end", 0, 0, typeof(ParticleSystem));
+                Particles("end");
                 return Wire(typeof(EndingScreenController));
             default:
                 return false;
@@ -160,5 +157,10 @@ public static class Scenes
     static void Sounds(params string[] names)
     {
         foreach (string name in names) Make(name, 0, 0, typeof(AudioSource));
+    }
+
+    static void Particles(params string[] names)
+    {
+        foreach (string name in names) Make(name, 0, 0, typeof(ParticleSystem));
     }
 }
