@@ -97,7 +97,7 @@ public class RoadTripScene : MonoBehaviour
         ii=1;
         GameObject.Find("f2").GetComponent<ParticleSystem>().Play();
         GameObject.Find("m").GetComponent<AudioSource>().Play();
-        iTween.Resume(WheelFront1);iTween.Resume(WheelRear1);
+        iTween.Resume(WheelFront2);iTween.Resume(WheelRear2);
         iTween.MoveTo(SecondBoxObject,iTween.Hash("x",-8.33f,"y",-5.17f,"time",0.2f,"islocal",true,"easetype",iTween.EaseType.easeInBounce,"oncomplete","","oncompletetarget",gameObject));        
         iTween.MoveTo(SecondRigObject,iTween.Hash("x",-13f,"y",-1.27f,"time",1.2f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","step9","oncompletetarget",gameObject));
     }
