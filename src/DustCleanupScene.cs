@@ -5,11 +5,11 @@ public class DustCleanupScene : MonoBehaviour
     public GameObject camera;
     public GameObject StartButton;
     public GameObject machine;
-    bool t1,t2;
+    bool panPending,finishPending;
     void Start()
     {
-        t2=true;
-        t1=true;
+        finishPending=true;
+        panPending=true;
         GameObject.Find("ww").GetComponent<AudioSource>().Play();
         StartButton.GetComponent<tk2dButton>().enabled=false;
         iTween.MoveTo(camera,iTween.Hash("x",-4.37f,"y",0.0f,"time",2.5f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","step1","oncompletetarget",gameObject));
@@ -34,10 +34,10 @@ public class DustCleanupScene : MonoBehaviour
     {
         machine.AddComponent<ButtonEffect>();
         machine.AddComponent<s2_drag>();
-        GameObject[] go = GameObject.FindGameObjectsWithTag ("dusts");
+        GameObject[] dusts = GameObject.FindGameObjectsWithTag ("dusts");
  
-        foreach(GameObject test in go){
-        test.AddComponent<ButtonEffect>();
+        foreach(GameObject dust in dusts){
+        dust.AddComponent<ButtonEffect>();
         }
     }
     public void step3()
@@ -49,18 +49,18 @@ public class DustCleanupScene : MonoBehaviour
     }
     public int CountCleanedDusts()
     {
-     int tt=0;
-        GameObject[] go = GameObject.FindGameObjectsWithTag ("dusts");
+     int cleaned=0;
+        GameObject[] dusts = GameObject.FindGameObjectsWithTag ("dusts");
  
-        foreach(GameObject test in go){
-            if(test.transform.localScale.x<0.2)
+        foreach(GameObject dust in dusts){
+            if(dust.transform.localScale.x<0.2)
             {
-                test.GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
-                tt++;
+                dust.GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
+                cleaned++;
             }
         }
 
-        return tt;
+        return cleaned;
     }
     public void gonext()
     {
@@ -69,15 +69,15 @@ public class DustCleanupScene : MonoBehaviour
     }
     void Update()
     {
-        if(t1 && CountCleanedDusts()==4)
+        if(panPending && CountCleanedDusts()==4)
         {
-            t1=false;
+            panPending=false;
             GameManager.Instance.pslected=1;
             iTween.MoveTo(camera,iTween.Hash("x",2.85f,"y",0.0f,"time",1.5f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","","oncompletetarget",gameObject));
         }
-        if(t2 && CountCleanedDusts()==10)
+        if(finishPending && CountCleanedDusts()==10)
         {
-        t2=false;
+        finishPending=false;
         GameManager.Instance.pslected=0;
         Destroy(machine.GetComponent<s2_drag>());
         iTween.MoveTo(machine,iTween.Hash("x",13f,"y",-0.06f,"time",1f,"islocal",true,"delay",1f,"easetype",iTween.EaseType.easeInElastic,"oncomplete","step3","oncompletetarget",gameObject));           
