@@ -12,11 +12,11 @@ public class RoadTripScene : MonoBehaviour
     public GameObject WheelFront2;
     public GameObject SecondBoxObject;
     public GameObject WheelRear1,WheelRear2;
-    int i,ii;
+    int firstStageDone,secondStageDone;
     void Start()
     {
         TsAdsManager.InitializeAdmobInterstitial();
-         ii=i=0;
+         secondStageDone=firstStageDone=0;
         StartButton.GetComponent<tk2dButton>().enabled=false;
         iTween.MoveTo(camera,iTween.Hash("x",-4.65f,"y",0.0f,"time",2.5f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","step1","oncompletetarget",gameObject));
     }
@@ -55,7 +55,7 @@ public class RoadTripScene : MonoBehaviour
     }
     public void step4()
     {
-         i=1;
+         firstStageDone=1;
         GameObject.Find("m").GetComponent<AudioSource>().Play();
         iTween.Resume(WheelFront1);  
         iTween.Resume(WheelRear1);          
@@ -94,7 +94,7 @@ public class RoadTripScene : MonoBehaviour
     }
     public void step8()
     {
-        ii=1;
+        secondStageDone=1;
         GameObject.Find("f2").GetComponent<ParticleSystem>().Play();
         GameObject.Find("m").GetComponent<AudioSource>().Play();
         iTween.Resume(WheelFront2);iTween.Resume(WheelRear2);
@@ -131,7 +131,7 @@ public class RoadTripScene : MonoBehaviour
     }
     public void PauseFirstStage()
     {
-        if(i==0)
+        if(firstStageDone==0)
         {
         GameObject.Find("m").GetComponent<AudioSource>().Stop();
         GameObject.Find("f1").GetComponent<ParticleSystem>().Stop();
@@ -150,7 +150,7 @@ public class RoadTripScene : MonoBehaviour
     }
     public void PauseSecondStage()
     {
-        if(ii==0)
+        if(secondStageDone==0)
         {
         GameObject.Find("f2").GetComponent<ParticleSystem>().Stop();
         GameObject.Find("m").GetComponent<AudioSource>().Stop();
