@@ -10,11 +10,11 @@ public class HandTruckScene : MonoBehaviour
     public GameObject camera;
     public GameObject hand;
 
-    int i;
+    int trip;
     // Use this for initialization
     void Start()
     {
-        i=0;
+        trip=0;
           StartButton.GetComponent<tk2dButton>().enabled=false;
         iTween.MoveTo(camera,iTween.Hash("x",-4.65f,"y",0.0f,"time",2.5f,"islocal",true,"easetype",iTween.EaseType.linear,"oncomplete","step1","oncompletetarget",gameObject));
     }
@@ -32,14 +32,14 @@ public class HandTruckScene : MonoBehaviour
         iTween.Stop(StartButton);
         StartButton.GetComponent<tk2dButton>().enabled=false;
         GameObject.Find("click").GetComponent<AudioSource>().Play();
-        if(i==0)
+        if(trip==0)
         {
         WheelLeft.AddComponent<LoopRotate>();
         WheelRight.AddComponent<LoopRotate>();
         iTween.MoveTo(StartButton,iTween.Hash("x",-12f,"y",0.91f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeInElastic,"oncomplete","step","oncompletetarget",gameObject));
         GameObject.Find("m").GetComponent<AudioSource>().Play();
         iTween.MoveTo(truck,iTween.Hash("x",-8.25f,"y",-0.12f,"time",3f,"islocal",true,"delay",1f,"easetype",iTween.EaseType.linear,"oncomplete","step2","oncompletetarget",gameObject));
-        i=1;
+        trip=1;
         }
         else
         {
@@ -56,7 +56,7 @@ public class HandTruckScene : MonoBehaviour
         hand.GetComponent<tk2dSpriteAnimator>().Play();
         hand.GetComponent<tk2dSpriteAnimator>().AnimationCompleted = stop;
     }
-    void stop (tk2dSpriteAnimator args1, tk2dSpriteAnimationClip args2)
+    void stop (tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
     {
         FadingSprite.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,1f);
         iTween.Resume(WheelLeft); iTween.Resume(WheelRight);
@@ -75,7 +75,7 @@ public class HandTruckScene : MonoBehaviour
     {
                iTween.MoveTo(StartButton,iTween.Hash("x",1.67f,"y",1.27f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutElastic,"oncomplete","step01","oncompletetarget",gameObject));
     }
-    void stop2 (tk2dSpriteAnimator args1, tk2dSpriteAnimationClip args2)
+    void stop2 (tk2dSpriteAnimator animator, tk2dSpriteAnimationClip clip)
     {
               FadingSprite.GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,1f);
         iTween.Resume(WheelLeft); iTween.Resume(WheelRight);
